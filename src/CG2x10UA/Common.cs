@@ -339,6 +339,17 @@ namespace CG2x10UA
             Failed
         }
 
+        /// <summary>
+        /// Column order of the topology grid in FormAddRemoteDevices.
+        /// </summary>
+        public enum eGridTopologyColumns
+        {
+            MAC_ADDRESS,
+            CONNECTIVITY,
+            USER_DEVICE_NAME,
+            MANUFACTURER_DEVICE_NAME
+        }
+
         public static String ExtractMAC(String MAC)
         {
             // 17 is the length of six colon-separated pairs; anything after that is cut off.
@@ -430,6 +441,8 @@ namespace CG2x10UA
                     Common.SwapTabPages(tabControl, tabPage, tabControl.TabPages[tabControl.TabPages.IndexOf(tabPage) - 1]);
                 } while (tabControl.TabPages.IndexOf(tabPage) != index);
 
+            // Cleared first: Mono shows a page only when the selected index changes.
+            tabControl.SelectedIndex = -1;
             tabControl.SelectedTab = tabPage;
         }
 
@@ -441,8 +454,11 @@ namespace CG2x10UA
 
             int Index1 = tabControl.TabPages.IndexOf(tp1);
             int Index2 = tabControl.TabPages.IndexOf(tp2);
-            tabControl.TabPages[Index1] = tp2;
-            tabControl.TabPages[Index2] = tp1;
+            // Moved with Remove and Insert: Mono's indexer setter drops the page it replaces.
+            tabControl.TabPages.Remove(tp1);
+            tabControl.TabPages.Insert(Index2, tp1);
+            tabControl.TabPages.Remove(tp2);
+            tabControl.TabPages.Insert(Index1, tp2);
         }
     }
 }

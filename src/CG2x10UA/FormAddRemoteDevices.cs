@@ -356,7 +356,7 @@ namespace CG2x10UA
             // The topology is marked for re-reading whatever the outcome, so the grid picks up any
             // change in the network.
             Global.m_ReadNetworkTopologyRequired = true;
-            if (m_Status == CG2x10LIB.eStatus.CG20L_OK)
+            if (m_Status == CG2x10LIB.eStatus.SUCCESS)
             {
                 this.Focus();
                 MessageBox.Show("Remote password add was successfully.", sCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

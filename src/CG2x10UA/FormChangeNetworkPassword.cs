@@ -71,6 +71,7 @@ namespace CG2x10UA
             // Cancel in the next step closes this one too; otherwise this step reappears where the
             // next step was left.
             DialogResult result = form.ShowDialog(m_parnet);
+            form.Dispose();
 
             if (result == DialogResult.Cancel)
             {
@@ -149,7 +150,7 @@ namespace CG2x10UA
             {
                 iRetStatus = CG2x10LIB.SetNetworkPassword(ref pSetNetworkPassword);
             }
-            if (iRetStatus != CG2x10LIB.eStatus.Status_Success)
+            if (iRetStatus != CG2x10LIB.eStatus.SUCCESS)
             {
                 // Busy state is cleared on both the failure and the success path before returning.
                 SetBusy(false);

@@ -193,6 +193,7 @@ namespace CG2x10UA
         {
             FormNetworkAdapter form = new FormNetworkAdapter();
             DialogResult dlgResult = form.ShowDialog();
+            form.Dispose();
             UpdateIP();
 
             if (dlgResult != DialogResult.OK)
@@ -718,6 +719,7 @@ namespace CG2x10UA
         {
             FormChangeNetworkPassword frm = new FormChangeNetworkPassword(this);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>

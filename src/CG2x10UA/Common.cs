@@ -260,7 +260,7 @@ namespace CG2x10UA
 
         /// <summary>
         /// Returns the text from the first CG2110_ or CG2210_ marker up to the next NUL on that
-        /// line, or "Unknown" when the file cannot be opened or no marker is found.
+        /// line, or to its end, or "Unknown" when the file cannot be opened or no marker is found.
         /// </summary>
         public static string Query_FW_Version(string FW_FileName)
         {
@@ -286,6 +286,8 @@ namespace CG2x10UA
                     // ->  E2X2_CG2110_1.5.0.9 ROLLBACK
                     //     01234567890123456789
                     int termination = Scan.IndexOf('\0',LocationofFWVersion);
+                    if (termination < 0)
+                        termination = Scan.Length;
                     string short_version = Scan.Substring(LocationofFWVersion, termination - LocationofFWVersion);
                     FW_File.Close();
                     // -> we got precise version info now -> stop the search
@@ -296,6 +298,8 @@ namespace CG2x10UA
                     // ->  E2X2_CG2210_1.5.0.9 ROLLBACK
                     //     0123456789012345678
                     int termination = Scan.IndexOf('\0', LocationofFWVersion);
+                    if (termination < 0)
+                        termination = Scan.Length;
                     string short_version = Scan.Substring(LocationofFWVersion, termination - LocationofFWVersion);
                     FW_File.Close();
                     // -> we got precise version info now -> stop the search
@@ -368,9 +372,12 @@ namespace CG2x10UA
 
             try
             {
-                // The stream is closed whether or not loading succeeds.
+                // The stream is closed whether or not loading succeeds. The image keeps reading
+                // from its own copy in memory, which it needs for as long as it is used.
                 fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-                return Image.FromStream(fs);
+                MemoryStream ms = new MemoryStream();
+                fs.CopyTo(ms);
+                return Image.FromStream(ms);
             }
             finally
             {

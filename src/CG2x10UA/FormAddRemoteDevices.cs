@@ -46,6 +46,7 @@ namespace CG2x10UA
                 MessageBox.Show("Please reinstall the application", sCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.DialogResult = DialogResult.Cancel;
                 Close();
+                return;
             }
             // The designer leaves the box unchecked, so setting it here raises CheckedChanged.
             // That handler shows the hyphen labels and the matching sticker image.
@@ -59,6 +60,7 @@ namespace CG2x10UA
             Rectangle Background = new Rectangle(0, 0, this.Size.Width, this.Size.Height);
             LinearGradientBrush _BackgroundBrush = new LinearGradientBrush(Background, Color.FromArgb(235, 235, 235), Color.FromArgb(220, 220, 220), LinearGradientMode.Vertical);
             g.FillRectangle(_BackgroundBrush, Background);
+            _BackgroundBrush.Dispose();
         }
 
         private void buttonBack_Click(object sender, EventArgs e)
@@ -108,14 +110,18 @@ namespace CG2x10UA
         /// <summary>
         /// Runs on the add worker's thread, not the UI thread. The result goes only to m_Status,
         /// which RunWorkerCompleted reads once the worker ends. If there is no valid IP it returns
-        /// at once and m_Status keeps its previous value.
+        /// at once with INVALID_PARAMETER.
         /// </summary>
         private void AddRemoteDevice(string DPW)
         {   // Must be executed from BackgroundWorker thread
 
             CG2x10LIB.sAddRemoteDPW localAddRemoteDevice = new CG2x10LIB.sAddRemoteDPW();
 
-            if (!Common.HasValidIP()) return;
+            if (!Common.HasValidIP())
+            {
+                m_Status = CG2x10LIB.eStatus.INVALID_PARAMETER;
+                return;
+            }
             localAddRemoteDevice.IPAddress = Common.GetIPAddress(Configuration.Address);
             localAddRemoteDevice.RemoteDPW = DPW;
 
@@ -183,13 +189,13 @@ namespace CG2x10UA
         }
 
         /// <summary>
-        /// Loops for the life of the form and never checks for cancellation. Each ReportProgress
+        /// Loops until the form closes and cancels it. Each ReportProgress
         /// runs the ProgressChanged handler on the UI thread, giving one grid refresh and one
         /// countdown step about every 1000 ms.
         /// </summary>
         private void backgroundWorkerRefresh_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            while (true)
+            while (!backgroundWorkerRefresh.CancellationPending)
             {
                 backgroundWorkerRefresh.ReportProgress(1);
                 System.Threading.Thread.Sleep(1000);
@@ -383,6 +389,10 @@ namespace CG2x10UA
             if (!m_bAllowExit)
             {
                 e.Cancel = true;
+            }
+            else
+            {
+                backgroundWorkerRefresh.CancelAsync();
             }
         }
     }

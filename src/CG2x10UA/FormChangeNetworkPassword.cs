@@ -44,6 +44,7 @@ namespace CG2x10UA
             Rectangle myRectangle = new Rectangle(0, 0, this.Size.Width, this.Size.Height);
             LinearGradientBrush myLinearGradientBrush = new LinearGradientBrush(myRectangle, Color.FromArgb(235, 235, 235), Color.FromArgb(220, 220, 220), LinearGradientMode.Vertical);
             graphicsObj.FillRectangle(myLinearGradientBrush, myRectangle);
+            myLinearGradientBrush.Dispose();
         }
 
         private void buttonNext_Click(object sender, EventArgs e)
@@ -199,9 +200,11 @@ namespace CG2x10UA
         private void textBoxNetworkPassword_TextChanged(object sender, EventArgs e)
         {
             // Reassigning Text raises TextChanged again, but the nested pass finds nothing more to
-            // strip. Reassigning also moves the caret, so it is put back at the end.
+            // strip. Reassigning also moves the caret, so it is put back as far from the end as
+            // it was.
+            int CaretFromEnd = textBoxNetworkPassword.Text.Length - textBoxNetworkPassword.SelectionStart;
             textBoxNetworkPassword.Text = Common.Enforce_Valid_Password_ASCII_Range(textBoxNetworkPassword.Text);
-            textBoxNetworkPassword.Select(textBoxNetworkPassword.Text.Length, 0);
+            textBoxNetworkPassword.Select(textBoxNetworkPassword.Text.Length - CaretFromEnd, 0);
         }
 
         protected override void Dispose(bool disposing)

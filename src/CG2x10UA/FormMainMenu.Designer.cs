@@ -1437,6 +1437,7 @@ namespace CG2x10UA
             System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, Size.Width, Size.Height);
             System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, System.Drawing.Color.FromArgb((int)(byte)235,(int)(byte)235,(int)(byte)235), System.Drawing.Color.FromArgb((int)(byte)220, (int)(byte)220, (int)(byte)220), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             g.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private void tab_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -1445,6 +1446,7 @@ namespace CG2x10UA
             System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, Size.Width, Size.Height);
             System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, System.Drawing.Color.FromArgb((int)(byte)255, (int)(byte)255, (int)(byte)255), System.Drawing.Color.FromArgb((int)(byte)220, (int)(byte)220, (int)(byte)220), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             g.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private void pictureBox1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)

@@ -410,9 +410,8 @@ namespace CG2x10UA
             }
 
             ThreadSafe_SetBusy(true);
-            // The combo text is the full entry, "MAC (name...)", not only the MAC. It is passed on
-            // unchanged as the remote MAC.
-            RenameUserDeviceName(comboBoxChangeDeviceName_MACAddress.Text, textBoxRenameUserDeviceName.Text,true);
+            // The combo text is the full entry, "MAC (name...)"; only the MAC is passed on.
+            RenameUserDeviceName(Common.ExtractMAC(comboBoxChangeDeviceName_MACAddress.Text), textBoxRenameUserDeviceName.Text,true);
             ThreadSafe_SetBusy(false);
 
             comboBoxChangeDeviceName_MACAddress.Items.Clear();
@@ -552,7 +551,10 @@ namespace CG2x10UA
             CG2x10LIB.sUpgradeFirmware FirmwareUpgradeFile = new CG2x10LIB.sUpgradeFirmware();
 
             if (!Common.HasValidIP())
+            {
+                m_UpgradeFirmwareResult = CG2x10LIB.eStatus.INVALID_PARAMETER;
                 return;
+            }
             FirmwareUpgradeFile.IPAddress = Common.GetIPAddress(Configuration.Address);
 
             CG2x10LIB.eStatus LibStatus;
@@ -933,6 +935,13 @@ namespace CG2x10UA
                 return;
             }
 
+            // The same failure again is not reported, but its data is not used either.
+            if (LibStatus != CG2x10LIB.eStatus.SUCCESS)
+            {
+                InitNetworkTopology();
+                return;
+            }
+
             List<CG2x10LIB.sTopologyInfo> TopologyArray = Topology.CreateTopologyArray();
             lock (Global.m_Locker_NetworkTopology)
             {
@@ -1077,6 +1086,7 @@ namespace CG2x10UA
                 brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(240, 240, 240), Color.FromArgb((int)(byte)200, (int)(byte)200, (int)(byte)200), System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
             }
             g.FillEllipse(brush, rect);
+            brush.Dispose();
         }
 
         /// <summary>
@@ -1587,13 +1597,16 @@ namespace CG2x10UA
 			if (TmpNameHexa.Length>=17)
 				SelectedMAC = TmpNameHexa.Substring(0,17);
 
-			if (Global.m_NetworkTopology.Devices.ContainsKey(SelectedMAC))
+			lock (Global.m_Locker_NetworkTopology)
 			{
-				textBoxRenameUserDeviceName.Text = Global.m_NetworkTopology.Devices[SelectedMAC].UserDeviceName;
-			}
-			else
-			{
-				textBoxRenameUserDeviceName.Text = "";
+				if (Global.m_NetworkTopology.Devices.ContainsKey(SelectedMAC))
+				{
+					textBoxRenameUserDeviceName.Text = Global.m_NetworkTopology.Devices[SelectedMAC].UserDeviceName;
+				}
+				else
+				{
+					textBoxRenameUserDeviceName.Text = "";
+				}
 			}
 		}
 

@@ -30,6 +30,7 @@ namespace CG2x10UA
             Rectangle myRectangle = new Rectangle(0, 0, this.Size.Width, this.Size.Height);
             LinearGradientBrush myLinearGradientBrush = new LinearGradientBrush(myRectangle, Color.FromArgb(235, 235, 235), Color.FromArgb(220, 220, 220), LinearGradientMode.Vertical);
             graphicsObj.FillRectangle(myLinearGradientBrush, myRectangle);
+            myLinearGradientBrush.Dispose();
         }
 
         private void FormNetworkAdapter_Load(object sender, EventArgs e)

@@ -19,6 +19,7 @@ static class App
     public static readonly string NetworkFile = Path.Combine(Folder, "test-network.txt");
     public static readonly string IniFile = Path.Combine(Folder, "CG2x10UA.ini");
     public static FormMainMenu Main;
+    public static string Message;
 
     public const string Sample =
         "adapter|127.0.0.1|Powerline adapter\n" +
@@ -126,6 +127,7 @@ static class App
 
     /// <summary>
     /// Waits for a message box, presses its button with the given text and returns its caption.
+    /// Its text is kept in Message.
     /// </summary>
     public static string Answer(string button = "OK")
     {
@@ -136,6 +138,7 @@ static class App
             if (box == null)
                 return false;
             caption = box.Text;
+            Message = (string)Field(box, "msgbox_text");
             box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
             return true;
         });

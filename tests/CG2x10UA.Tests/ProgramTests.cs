@@ -168,18 +168,38 @@ public class ProgramTests
         string invalid = Path.Combine(App.Folder, "invalid.bin");
         File.WriteAllText(valid, "header\nxxE2X2_CG2110_2.0.0.7\0 ROLLBACK\n");
         File.WriteAllText(invalid, "header\nno version\n");
+        string unterminated = Path.Combine(App.Folder, "unterminated.bin");
+        File.WriteAllText(unterminated, "header\nxxE2X2_CG2110_2.0.0.8\n");
         TextBox file = App.Get<TextBox>(App.Main, "textBoxUpgrade_BinaryFileName");
         Tab("tabUpgradeFirmware");
 
         App.Do(() => file.Text = invalid);
         Assert.False(App.Do(() => Button("buttonUpgradeFirmware").Enabled));
+        App.Do(() => file.Text = unterminated);
+        Assert.Equal("CG2110_2.0.0.8", App.Do(() => App.Get<TextBox>(App.Main, "textBoxUpgrade_FWVersion").Text));
         App.Do(() => file.Text = valid);
         Assert.Equal("CG2110_2.0.0.7", App.Do(() => App.Get<TextBox>(App.Main, "textBoxUpgrade_FWVersion").Text));
 
         App.Post(() => Button("buttonUpgradeFirmware").PerformClick());
         Assert.Equal("Upgrade Firmware", App.Answer("Yes"));
         Assert.Equal("Upgrade Firmware", App.Answer());
+        App.Wait(() => App.Get<TabControl>(App.Main, "tabControl1").Enabled);
         Assert.Equal("device|" + Office + "|LCP|Office|Maker|120|110|AAAA-BBBB-CCCC-DDDD|CG2110_2.0.0.7", App.DeviceLine(Office));
+
+        // Without an adapter nothing is upgraded, and that is not shown as success.
+        Configuration.Address = new byte[] { 0, 0, 0, 0 };
+        try
+        {
+            App.Post(() => Button("buttonUpgradeFirmware").PerformClick());
+            App.Answer("Yes");
+            App.Answer();
+            Assert.Equal("Error upgrade firmware for the local device \ninvalid parameter", App.Message);
+            App.Wait(() => App.Get<TabControl>(App.Main, "tabControl1").Enabled);
+        }
+        finally
+        {
+            Configuration.Address = new byte[] { 127, 0, 0, 1 };
+        }
     }
 
     [Fact]
@@ -224,8 +244,22 @@ public class ProgramTests
             Assert.Equal(dpw.StartsWith("Z") ? "CJ" : "C", App.DeviceLine(Bedroom).Split('|')[2]);
         }
 
+        // Without an adapter nothing is added, and that is not shown as success.
+        Configuration.Address = new byte[] { 0, 0, 0, 0 };
+        try
+        {
+            App.Post(() => App.Get<Button>(add, "buttonAddDevice").PerformClick());
+            App.Answer();
+            Assert.Equal("Error adding remote password\ninvalid parameter", App.Message);
+        }
+        finally
+        {
+            Configuration.Address = new byte[] { 127, 0, 0, 1 };
+        }
+
         App.Do(() => App.Get<Button>(add, "buttonClose").PerformClick());
         App.Wait(() => App.Form<FormChangeNetworkPassword>() == null);
+        App.Wait(() => !((System.ComponentModel.BackgroundWorker)App.Field(add, "backgroundWorkerRefresh")).IsBusy);
         App.Wait(() => Global.m_NetworkTopology.Devices.ContainsKey(Bedroom));
     }
 

@@ -156,11 +156,20 @@ static class App
     }
 
     /// <summary>
+    /// Replaces the network file at once, so the stand-in never reads it half written.
+    /// </summary>
+    public static void Write(string network)
+    {
+        File.WriteAllText(NetworkFile + ".new", network);
+        File.Replace(NetworkFile + ".new", NetworkFile, null);
+    }
+
+    /// <summary>
     /// Writes the network file and waits until the program has read it.
     /// </summary>
     public static void Network(string network, int devices)
     {
-        File.WriteAllText(NetworkFile, network);
+        Write(network);
         Global.m_ReadNetworkTopologyRequired = true;
         Wait(() => Global.m_NetworkTopology.Devices.Count == devices && Global.m_NetworkTopology.Devices.Values.All(d => d.Connectivity));
     }

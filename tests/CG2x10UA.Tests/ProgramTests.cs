@@ -149,7 +149,7 @@ public class ProgramTests
         try
         {
             App.Wait(() => Global.m_NetworkTopology.Devices[LivingRoom].TimeToDisplayDisconnectedDevice <= 3000);
-            File.WriteAllText(App.NetworkFile, App.Sample.Replace(LivingRoom + "|CP|", LivingRoom + "|CPO|"));
+            App.Write(App.Sample.Replace(LivingRoom + "|CP|", LivingRoom + "|CPO|"));
             App.Wait(() => Button("buttonModem2").Image == App.Field(App.Main, "m_Modem_CG2x10_Offline"));
             App.Wait(() => !Button("buttonModem2").Visible);
             Assert.False(Global.m_NetworkTopology.Devices.ContainsKey(LivingRoom));

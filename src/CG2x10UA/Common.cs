@@ -377,6 +377,7 @@ namespace CG2x10UA
                 fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 MemoryStream ms = new MemoryStream();
                 fs.CopyTo(ms);
+                ms.Position = 0;
                 return Image.FromStream(ms);
             }
             finally

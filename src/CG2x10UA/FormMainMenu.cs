@@ -929,13 +929,9 @@ namespace CG2x10UA
                         m_ShowErrorMessage_message = "Error reading the device information from the device" + "\n" + CG2x10LIB.GetStatusDescription(LibStatus);
                         break;
                 }
-
-                InitNetworkTopology();
-
-                return;
             }
 
-            // The same failure again is not reported, but its data is not used either.
+            // Any failed read, reported or not, clears the topology, and its data is not used.
             if (LibStatus != CG2x10LIB.eStatus.SUCCESS)
             {
                 InitNetworkTopology();

@@ -90,36 +90,36 @@ namespace CG2x10UA
         /// Colors the box white when the text matches and orange-red when it does not; the return
         /// value matches the color.
         /// </summary>
-        public static bool CheckTextBoxRegex(ref TextBox button, string regex)
+        public static bool CheckTextBoxRegex(ref TextBox textBox, string regex)
         {
             Regex REXP = new Regex(regex);
-            if (REXP.IsMatch(button.Text))
+            if (REXP.IsMatch(textBox.Text))
             {
-                button.BackColor = Color.White;
+                textBox.BackColor = Color.White;
                 return true;
             }
             else
             {
-                button.BackColor = Color.OrangeRed;
+                textBox.BackColor = Color.OrangeRed;
                 return false;
             }
         }
         /// <summary>
         /// Same coloring as CheckTextBoxRegex, for a length between Min and Max inclusive.
         /// </summary>
-        public static bool CheckTextBoxLength(ref TextBox button, int Min, int Max)
+        public static bool CheckTextBoxLength(ref TextBox textBox, int Min, int Max)
         {
-            string Text = button.Text;
+            string Text = textBox.Text;
             int Length = Text.Length;
 
             if (Length >= Min && Length <= Max)
             {
-                button.BackColor = Color.White;
+                textBox.BackColor = Color.White;
                 return true;
             }
             else
             {
-                button.BackColor = Color.OrangeRed;
+                textBox.BackColor = Color.OrangeRed;
                 return false;
             }
         }

@@ -14,7 +14,7 @@ namespace CG2x10UA
     /// </summary>
     public class FormChangeNetworkPassword : Form
     {
-        private Form m_parnet;
+        private Form m_parent;
         /// <summary>
         /// While false, FormClosing cancels every close request, including Close calls made from
         /// this code; SetBusy clears it during the device call.
@@ -33,7 +33,7 @@ namespace CG2x10UA
         public FormChangeNetworkPassword(Form parent)
         {
             InitializeComponent();
-            m_parnet = parent;
+            m_parent = parent;
             // Runs after InitializeComponent so the designer controls exist to be scaled.
             Common.ResizeForm(this);
         }
@@ -71,7 +71,7 @@ namespace CG2x10UA
 
             // Cancel in the next step closes this one too; otherwise this step reappears where the
             // next step was left.
-            DialogResult result = form.ShowDialog(m_parnet);
+            DialogResult result = form.ShowDialog(m_parent);
             form.Dispose();
 
             if (result == DialogResult.Cancel)

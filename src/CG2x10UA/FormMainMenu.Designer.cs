@@ -73,7 +73,7 @@ namespace CG2x10UA
         private System.Windows.Forms.TextBox txtModem4;
         private System.Windows.Forms.TextBox txtModem8;
         private System.Windows.Forms.TextBox txtModem1;
-        private System.Windows.Forms.PictureBox pictureMainClaud;
+        private System.Windows.Forms.PictureBox pictureMainCloud;
         private System.Windows.Forms.Label labelPhyRate1;
         private System.Windows.Forms.PictureBox picComputer;
         private System.Windows.Forms.PictureBox pictureConnectivityLegend;
@@ -195,7 +195,7 @@ namespace CG2x10UA
             this.txtModem4 = new System.Windows.Forms.TextBox();
             this.txtModem8 = new System.Windows.Forms.TextBox();
             this.txtModem1 = new System.Windows.Forms.TextBox();
-            this.pictureMainClaud = new System.Windows.Forms.PictureBox();
+            this.pictureMainCloud = new System.Windows.Forms.PictureBox();
             this.labelPhyRate1 = new System.Windows.Forms.Label();
             this.picComputer = new System.Windows.Forms.PictureBox();
             this.pictureConnectivityLegend = new System.Windows.Forms.PictureBox();
@@ -224,7 +224,7 @@ namespace CG2x10UA
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewTopology)).BeginInit();
             this.tabControl1.SuspendLayout();
             this.tabTopology.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureMainClaud)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureMainCloud)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picComputer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureConnectivityLegend)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -811,7 +811,7 @@ namespace CG2x10UA
             this.tabTopology.Controls.Add(this.txtModem4);
             this.tabTopology.Controls.Add(this.txtModem8);
             this.tabTopology.Controls.Add(this.txtModem1);
-            this.tabTopology.Controls.Add(this.pictureMainClaud);
+            this.tabTopology.Controls.Add(this.pictureMainCloud);
             this.tabTopology.Controls.Add(this.labelPhyRate1);
             this.tabTopology.Controls.Add(this.picComputer);
             this.tabTopology.Controls.Add(this.pictureConnectivityLegend);
@@ -1192,15 +1192,15 @@ namespace CG2x10UA
             this.txtModem1.Click += new System.EventHandler(this.txtModem_Click);
             this.txtModem1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtModem_KeyDown);
             // 
-            // pictureMainClaud
+            // pictureMainCloud
             // 
-            this.pictureMainClaud.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureMainClaud.BackgroundImage")));
-            this.pictureMainClaud.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.pictureMainClaud.Location = new System.Drawing.Point(412, 260);
-            this.pictureMainClaud.Name = "pictureMainClaud";
-            this.pictureMainClaud.Size = new System.Drawing.Size(161, 102);
-            this.pictureMainClaud.TabIndex = 47;
-            this.pictureMainClaud.TabStop = false;
+            this.pictureMainCloud.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureMainCloud.BackgroundImage")));
+            this.pictureMainCloud.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.pictureMainCloud.Location = new System.Drawing.Point(412, 260);
+            this.pictureMainCloud.Name = "pictureMainCloud";
+            this.pictureMainCloud.Size = new System.Drawing.Size(161, 102);
+            this.pictureMainCloud.TabIndex = 47;
+            this.pictureMainCloud.TabStop = false;
             // 
             // labelPhyRate1
             // 
@@ -1412,7 +1412,7 @@ namespace CG2x10UA
             this.tabControl1.ResumeLayout(false);
             this.tabTopology.ResumeLayout(false);
             this.tabTopology.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureMainClaud)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureMainCloud)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picComputer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureConnectivityLegend)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
@@ -1458,7 +1458,7 @@ namespace CG2x10UA
             {
                 System.Threading.Monitor.Enter(Global.m_Locker_NetworkTopology, ref lockTaken);
                 {
-                    // Generate lines between all 8 modems and the claud
+                    // Generate lines between all 8 modems and the cloud
                     RefreshDrawLines(g);
                 }
             }

@@ -54,7 +54,7 @@ namespace CG2x10UA
             tabControl1.Parent = this;
             Configuration.GUIDirectory = Directory.GetCurrentDirectory();
             Configuration.Address = Common.ExtractIPAddress("0.0.0.0");
-            String ProduncVersion = "" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
+            String ProductVersion = "" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
 
             Common.ResizeForm(this);
 
@@ -142,8 +142,8 @@ namespace CG2x10UA
 
         void UpdateAbout_Version()
         {
-            String ProduncVersion = "" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
-            labelAbout_Version.Text = "Version " + ProduncVersion;
+            String ProductVersion = "" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
+            labelAbout_Version.Text = "Version " + ProductVersion;
             CG2x10LIB2.sCompilationTime CompilationTime = new CG2x10LIB2.sCompilationTime();
             CG2x10LIB2.GetCompilationTime(ref CompilationTime);
             labelAbout_Version.Text += "          " + CompilationTime.CompilationTime;
@@ -269,16 +269,16 @@ namespace CG2x10UA
                 NetworkTopology.sDeviceInfo  DeviceInfo = pair.Value;
                 if (DeviceInfo.Connectivity)
                 {
-                    String Curent_Name = DeviceInfo.DeviceMAC;
+                    String Current_Name = DeviceInfo.DeviceMAC;
                     // Each entry starts with the MAC, followed by the user name in brackets, cut
                     // to 18 characters plus "...". The selection handler depends on the first 17
                     // characters being the MAC.
                     if (DeviceInfo.UserDeviceName != "")
                         if (DeviceInfo.UserDeviceName.Length > 18)
-                            Curent_Name += " (" + DeviceInfo.UserDeviceName.Substring(0,18) + "...)";
+                            Current_Name += " (" + DeviceInfo.UserDeviceName.Substring(0,18) + "...)";
                         else
-                            Curent_Name += " (" + DeviceInfo.UserDeviceName + ")";
-                    comboBoxChangeDeviceName_MACAddress.Items.Add(Curent_Name);
+                            Current_Name += " (" + DeviceInfo.UserDeviceName + ")";
+                    comboBoxChangeDeviceName_MACAddress.Items.Add(Current_Name);
                 }
             }
 
@@ -1092,12 +1092,12 @@ namespace CG2x10UA
         void RefreshDrawLines(System.Drawing.Graphics g)
         {
             Point Source;
-            bool DrawOneLineToClaud = false;
+            bool DrawOneLineToCloud = false;
 
             if (m_FocusModem)
                 Source = GetMiddle(m_picModem[m_FocusModemIndex]);
             else
-                Source = GetMiddle(pictureMainClaud);
+                Source = GetMiddle(pictureMainCloud);
 
             if (m_FocusModem)
             {
@@ -1114,10 +1114,10 @@ namespace CG2x10UA
                 if (m_picModem[i].Visible)
                 {
                     DrawArrow(g, pictureBox1, 4, Source, GetMiddle(m_picModem[i]));
-                    DrawOneLineToClaud = true;
+                    DrawOneLineToCloud = true;
                 }
 
-            if (DrawOneLineToClaud)
+            if (DrawOneLineToCloud)
                 DrawArrow(g, pictureBox1, 2, GetMiddle(picComputer), GetMiddle(m_picModem[0]));
         }
 
@@ -1303,16 +1303,16 @@ namespace CG2x10UA
                 }
 
                 {
-                    RefreshTextmodem();
+                    RefreshTextModem();
 
                     if (!m_FocusModem)
                     {
                         // Show the network cloud in the center with the PHY rate of each modem
-                        pictureMainClaud.Visible = true;
+                        pictureMainCloud.Visible = true;
                         lblCloudRate.Visible = true;
                         buttonCloseFocus.Visible = false;
 
-                        Point middle = GetMiddle(pictureMainClaud);
+                        Point middle = GetMiddle(pictureMainCloud);
                         Point middleModem = new Point();
                         Point newLocationModem = new Point();
                         for (int i = 0; i < 8; i++)
@@ -1337,7 +1337,7 @@ namespace CG2x10UA
                     else
                     {
                         // Show the PHY rates between the focused modem and the other modems
-                        pictureMainClaud.Visible = false;
+                        pictureMainCloud.Visible = false;
                         lblCloudRate.Visible = false;
                         buttonCloseFocus.Visible = true;
                         // The focused modem's own label is hidden before the loop, so it is not
@@ -1517,7 +1517,7 @@ namespace CG2x10UA
 		private void Modems_Click_Handler(object sender, EventArgs e)
 		{
 			m_ChangeNameModem = false;
-			RefreshTextmodem();
+			RefreshTextModem();
 
 			Button b = (Button)sender;
 
@@ -1584,14 +1584,14 @@ namespace CG2x10UA
 
 		private void comboBoxChangeDeviceName_MACAddress_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			String TmpNameHexa ="";
+			String SelectedEntry ="";
 			String SelectedMAC="";
 
-			TmpNameHexa = comboBoxChangeDeviceName_MACAddress.Text;
+			SelectedEntry = comboBoxChangeDeviceName_MACAddress.Text;
 			// Entries start with a 17-character MAC, "xx:xx:xx:xx:xx:xx". Anything shorter gives
 			// an empty key, and the name box is cleared.
-			if (TmpNameHexa.Length>=17)
-				SelectedMAC = TmpNameHexa.Substring(0,17);
+			if (SelectedEntry.Length>=17)
+				SelectedMAC = SelectedEntry.Substring(0,17);
 
 			lock (Global.m_Locker_NetworkTopology)
 			{
@@ -1611,7 +1611,7 @@ namespace CG2x10UA
 		/// plain labels, and their tooltip shows the full name when it is longer than 25
 		/// characters.
 		/// </summary>
-		void RefreshTextmodem()
+		void RefreshTextModem()
 		{
 			for (int i = 0; i < 8; i++)
 			{
@@ -1672,7 +1672,7 @@ namespace CG2x10UA
 								m_ChangeNameModem = true;
 								m_ChangeNameModemIndex = i;
 								m_ChangeNameModemLastName = m_txtModem[i].Text;
-								RefreshTextmodem();
+								RefreshTextModem();
 								return;
 							}
 							else
@@ -1686,7 +1686,7 @@ namespace CG2x10UA
 
 
 						m_ChangeNameModem = false;
-						RefreshTextmodem();
+						RefreshTextModem();
 						return;
 					}
 				}
@@ -1707,7 +1707,7 @@ namespace CG2x10UA
 					{
 						m_txtModem[i].Text = m_ChangeNameModemLastName;
 						m_ChangeNameModem = false;
-						RefreshTextmodem();
+						RefreshTextModem();
 						return;
 					}
 					else if (!e.Control && (e.KeyValue == 13))  // enter
@@ -1717,7 +1717,7 @@ namespace CG2x10UA
                         if (m_txtModem[i].Text == m_ChangeNameModemLastName)
                         {
                     		m_ChangeNameModem = false;
-						    RefreshTextmodem();
+						    RefreshTextModem();
 						    return;                      
                         }
 
@@ -1725,7 +1725,7 @@ namespace CG2x10UA
 						{
 							m_txtModem[i].Text = m_ChangeNameModemLastName;
 							m_ChangeNameModem = false;
-							RefreshTextmodem();
+							RefreshTextModem();
 							return;							
 						}
 
@@ -1736,7 +1736,7 @@ namespace CG2x10UA
 						Global.m_PreventOneRefreshTopology = true;
 
 						m_ChangeNameModem = false;
-						RefreshTextmodem();
+						RefreshTextModem();
 
 					}
 				}

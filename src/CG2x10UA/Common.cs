@@ -46,8 +46,7 @@ namespace CG2x10UA
 
         public static string GetIPAddress(byte[] Address)
         {
-            string IPAddress = string.Format("{0}.{1}.{2}.{3}", Address[0], Address[1], Address[2], Address[3]);
-            return IPAddress;
+            return string.Format("{0}.{1}.{2}.{3}", Address[0], Address[1], Address[2], Address[3]);
         }
 
         public static bool HasValidIP()
@@ -109,8 +108,7 @@ namespace CG2x10UA
         /// </summary>
         public static bool CheckTextBoxLength(ref TextBox textBox, int Min, int Max)
         {
-            string Text = textBox.Text;
-            int Length = Text.Length;
+            int Length = textBox.Text.Length;
 
             if (Length >= Min && Length <= Max)
             {
@@ -227,7 +225,7 @@ namespace CG2x10UA
             // Obtain current screen resolution
             Rectangle rect = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
             int ScreenWidth = rect.Width;
-            int ScreenHeight = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height;
+            int ScreenHeight = rect.Height;
 
             int FormWidth = form.ClientSize.Width;
             int FormHeight = form.ClientSize.Height;
@@ -237,13 +235,13 @@ namespace CG2x10UA
             if ((ScreenWidth < FormWidth) || (ScreenHeight < FormHeight))
             {
                 // Factor for horizontal and vertical
-                float WidthFactor = (float)ScreenWidth / (float)FormWidth;
-                float HeightFactor = (float)ScreenHeight / (float)FormHeight;
+                float WidthFactor = (float)ScreenWidth / FormWidth;
+                float HeightFactor = (float)ScreenHeight / FormHeight;
 
                 // Keep the width factor within 1.15 times the height factor
-                if (WidthFactor/HeightFactor > (float)1.15)
+                if (WidthFactor/HeightFactor > 1.15f)
                 {
-                    WidthFactor = HeightFactor * (float)1.15;
+                    WidthFactor = HeightFactor * 1.15f;
                 }
 
 
@@ -320,7 +318,7 @@ namespace CG2x10UA
         /// </summary>
         public static string ConvertMACAddress_2HEXFormat(string macAddress)
         {
-            string HEX_MAC = "0x"
+            return "0x"
             + macAddress[0]
             + macAddress[1]
             + macAddress[3]
@@ -333,8 +331,6 @@ namespace CG2x10UA
             + macAddress[13]
             + macAddress[15]
             + macAddress[16];
-
-            return HEX_MAC;
         }
 
         public enum OperationResult
@@ -393,25 +389,22 @@ namespace CG2x10UA
             int sourceWidth = imgToResize.Width;
             int sourceHeight = imgToResize.Height;
 
-            float nPercentW = 0;
-            float nPercentH = 0;
-
             // The axes scale independently, so the result takes the requested size and does not
             // keep the aspect ratio.
-            nPercentW = ((float)size.Width / (float)sourceWidth);
-            nPercentH = ((float)size.Height / (float)sourceHeight);
+            float nPercentW = (float)size.Width / sourceWidth;
+            float nPercentH = (float)size.Height / sourceHeight;
 
             int destWidth = (int)(sourceWidth * nPercentW);
             int destHeight = (int)(sourceHeight * nPercentH);
 
             Bitmap b = new Bitmap(destWidth, destHeight);
-            Graphics g = Graphics.FromImage((Image)b);
+            Graphics g = Graphics.FromImage(b);
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
             g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
             g.Dispose();
 
-            return (Image)b;
+            return b;
         } 
         #endregion Image Resize
 

@@ -77,7 +77,7 @@ namespace CG2x10UA
                     CG2x10UA_INI_File.Sections.Add(section);
                 }
 
-                CG2x10UA_INI_File.Sections["Settings"].Parameters["IP"] = Common.GetIPAddress((byte[])Address);
+                CG2x10UA_INI_File.Sections["Settings"].Parameters["IP"] = Common.GetIPAddress(Address);
 
                 CG2x10UA_INI_File.SaveFile(GUIDirectory + @"\CG2x10UA.ini");
             }

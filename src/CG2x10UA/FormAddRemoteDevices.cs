@@ -171,7 +171,6 @@ namespace CG2x10UA
 
             foreach (System.Collections.Generic.KeyValuePair<string, NetworkTopology.sDeviceInfo> entry in Global.m_NetworkTopology.Devices)
             {
-                string strHandle = entry.Key;
                 NetworkTopology.sDeviceInfo deviceInfo = entry.Value;
 
                 DataGridViewRow row = new DataGridViewRow();

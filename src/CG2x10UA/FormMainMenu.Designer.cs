@@ -1435,7 +1435,7 @@ namespace CG2x10UA
             // Fill a background gradient appropriately.
             System.Drawing.Graphics g = e.Graphics;
             System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, Size.Width, Size.Height);
-            System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, System.Drawing.Color.FromArgb((int)(byte)235,(int)(byte)235,(int)(byte)235), System.Drawing.Color.FromArgb((int)(byte)220, (int)(byte)220, (int)(byte)220), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
+            System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, System.Drawing.Color.FromArgb(235, 235, 235), System.Drawing.Color.FromArgb(220, 220, 220), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             g.FillRectangle(brush, rect);
             brush.Dispose();
         }
@@ -1444,7 +1444,7 @@ namespace CG2x10UA
         {
             System.Drawing.Graphics g = e.Graphics;
             System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, Size.Width, Size.Height);
-            System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, System.Drawing.Color.FromArgb((int)(byte)255, (int)(byte)255, (int)(byte)255), System.Drawing.Color.FromArgb((int)(byte)220, (int)(byte)220, (int)(byte)220), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
+            System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, System.Drawing.Color.FromArgb(255, 255, 255), System.Drawing.Color.FromArgb(220, 220, 220), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             g.FillRectangle(brush, rect);
             brush.Dispose();
         }
@@ -1452,19 +1452,10 @@ namespace CG2x10UA
         private void pictureBox1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             System.Drawing.Graphics g = e.Graphics;
-            bool lockTaken = false;
-
-            try
+            lock (Global.m_Locker_NetworkTopology)
             {
-                System.Threading.Monitor.Enter(Global.m_Locker_NetworkTopology, ref lockTaken);
-                {
-                    // Generate lines between all 8 modems and the cloud
-                    RefreshDrawLines(g);
-                }
-            }
-            finally
-            {
-                if (lockTaken) System.Threading.Monitor.Exit(Global.m_Locker_NetworkTopology);
+                // Generate lines between all 8 modems and the cloud
+                RefreshDrawLines(g);
             }
         }
     }

@@ -54,8 +54,6 @@ namespace CG2x10UA
             tabControl1.Parent = this;
             Configuration.GUIDirectory = Directory.GetCurrentDirectory();
             Configuration.Address = Common.ExtractIPAddress("0.0.0.0");
-            String ProductVersion = "" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
-
             Common.ResizeForm(this);
 
             // The grid view is removed at startup. The two switch buttons swap the graphic and
@@ -265,7 +263,6 @@ namespace CG2x10UA
 
             foreach (KeyValuePair<string, NetworkTopology.sDeviceInfo> pair in Global.m_NetworkTopology.Devices)
             {
-                string key = pair.Key;
                 NetworkTopology.sDeviceInfo  DeviceInfo = pair.Value;
                 if (DeviceInfo.Connectivity)
                 {
@@ -339,11 +336,11 @@ namespace CG2x10UA
 
             String LegendText;
             LegendText = "";
-            LegendText += string.Format("\r\n", Configuration.m_Rate_3_Threshold);
+            LegendText += "\r\n";
             LegendText += string.Format("Excellent:\tPHY-Rate is greater than {0}.\r\n", Configuration.m_Rate_3_Threshold);
             LegendText += string.Format("Good:\t\tPHY-Rate is between {0} and {1}.\r\n", Configuration.m_Rate_2_Threshold, Configuration.m_Rate_3_Threshold);
             LegendText += string.Format("Poor:\t\tPHY-Rate is between {0} and {1}.\r\n", Configuration.m_Rate_1_Threshold, Configuration.m_Rate_2_Threshold);
-            LegendText += string.Format("Not Connected:\tPHY-Rate is unknown.");
+            LegendText += "Not Connected:\tPHY-Rate is unknown.";
             m_toolTip_ConnectivityLegend.ToolTipTitle = "Connectivity Legend:";
             m_toolTip_ConnectivityLegend.SetToolTip(pictureConnectivityLegend, LegendText);
 
@@ -946,8 +943,7 @@ namespace CG2x10UA
                 // entry so they can be shown as disconnected for a while.
                 foreach (KeyValuePair<string, NetworkTopology.sDeviceInfo> pair in Global.m_NetworkTopology.Devices)
                 {
-                    string key = pair.Key;
-                    NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
+                        NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
                     DeviceInfo.Connectivity = false;
                 }
                 foreach (CG2x10LIB.sTopologyInfo TopologyInfo in TopologyArray)
@@ -1032,7 +1028,7 @@ namespace CG2x10UA
             }
             else
             {
-                m_PHYRateModem[Index].Text = String.Format("_ _" + " Mbps");
+                m_PHYRateModem[Index].Text = "_ _ Mbps";
             }
 
             if (RX_PHYRate > Configuration.m_Rate_3_Threshold)
@@ -1075,11 +1071,11 @@ namespace CG2x10UA
             System.Drawing.Drawing2D.LinearGradientBrush brush;
             if (Mode == 1)
             {
-                brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb((int)(byte)200, (int)(byte)200, (int)(byte)200), Color.FromArgb(240,240,240), System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
+                brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(200, 200, 200), Color.FromArgb(240,240,240), System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
             }
             else
             {
-                brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(240, 240, 240), Color.FromArgb((int)(byte)200, (int)(byte)200, (int)(byte)200), System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
+                brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(240, 240, 240), Color.FromArgb(200, 200, 200), System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
             }
             g.FillEllipse(brush, rect);
             brush.Dispose();
@@ -1181,7 +1177,6 @@ namespace CG2x10UA
 			dataGridViewTopology.Rows.Clear();
             foreach (KeyValuePair<string, NetworkTopology.sDeviceInfo> pair in Global.m_NetworkTopology.Devices)
             {
-                string key = pair.Key;
                 NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
                 DataGridViewRow dataRow = new DataGridViewRow();
                 dataRow.CreateCells(dataGridViewTopology);
@@ -1218,7 +1213,7 @@ namespace CG2x10UA
                 else 
                 {
                     // Phy Rate is poor
-                    dataRow.Cells[5].Value = String.Format("No data", DeviceInfo.AverageRX_PHYRate);
+                    dataRow.Cells[5].Value = "No data";
                 }
 
 
@@ -1245,7 +1240,7 @@ namespace CG2x10UA
                 else
                 {
                     // Phy Rate is poor
-                    dataRow.Cells[6].Value = String.Format("No data", DeviceInfo.AverageTX_PHYRate);
+                    dataRow.Cells[6].Value = "No data";
                 }
 				
                 String ToolTipAverageRX_PHYRate;
@@ -1405,8 +1400,7 @@ namespace CG2x10UA
                         // For each connected modem update its parameters
                         foreach (KeyValuePair<string, NetworkTopology.sDeviceInfo> pair in Global.m_NetworkTopology.Devices)
                         {
-                            string key = pair.Key;
-                            NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
+                                        NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
 
                             // Devices with a display index of 8 or higher have no graphic slot.
                             // They are left out here and appear only in the grid, and the warning
@@ -1584,10 +1578,9 @@ namespace CG2x10UA
 
 		private void comboBoxChangeDeviceName_MACAddress_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			String SelectedEntry ="";
+			String SelectedEntry = comboBoxChangeDeviceName_MACAddress.Text;
 			String SelectedMAC="";
 
-			SelectedEntry = comboBoxChangeDeviceName_MACAddress.Text;
 			// Entries start with a 17-character MAC, "xx:xx:xx:xx:xx:xx". Anything shorter gives
 			// an empty key, and the name box is cleared.
 			if (SelectedEntry.Length>=17)

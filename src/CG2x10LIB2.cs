@@ -24,23 +24,23 @@ public class CG2x10LIB2 : CG2x10LIB
         /// terminator, so at most 15 characters fit and longer strings are cut. A dotted IPv4
         /// address needs at most 15.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_IP_ADDRESS_LEN)]
         public string IPAddress;
         /// <summary>
         /// 18 bytes leaves room for a 17-character colon-separated MAC such as "00:11:22:33:44:55"
         /// plus the terminator.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string LocalDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string TxDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string RxDeviceMACAddress;
         /// <summary>
         /// 256 bytes inline, so an output path longer than 255 characters is cut short before it
         /// reaches the driver.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_STRING_256)]
         public string OutputPath;
         public uint Iterations;
         public uint SamplingPeriod;
@@ -49,18 +49,18 @@ public class CG2x10LIB2 : CG2x10LIB
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct sCompilationTime
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_STRING_256)]
         public string CompilationTime;
     }
 
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct sGetClearPathMode
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_IP_ADDRESS_LEN)]
         public string IPAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string LocalDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string RemoteDeviceMACAddress;
         /// <summary>
         /// Carries a raw number, not eClearPath_Channel_Mode, so a value outside the enum range
@@ -73,15 +73,15 @@ public class CG2x10LIB2 : CG2x10LIB
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct sNetinf
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_IP_ADDRESS_LEN)]
         public string IPAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string LocalDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string TxDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string RxDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_STRING_256)]
         public string OutputPath;
         public uint Iterations;
         public uint SamplingPeriod;
@@ -94,15 +94,15 @@ public class CG2x10LIB2 : CG2x10LIB
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct sNetinfcp
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_IP_ADDRESS_LEN)]
         public string IPAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string LocalDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string TxDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string RxDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_STRING_256)]
         public string OutputPath;
         public uint IterationsSD;
         public uint Iterations;
@@ -112,13 +112,13 @@ public class CG2x10LIB2 : CG2x10LIB
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct sNoisefloor
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_IP_ADDRESS_LEN)]
         public string IPAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string LocalDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string RemoteDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_STRING_256)]
         public string OutputPath;
         public uint Iterations;
     }
@@ -126,31 +126,31 @@ public class CG2x10LIB2 : CG2x10LIB
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct sResetEntireNetwork
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_IP_ADDRESS_LEN)]
         public string IPAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string LocalDeviceMACAddress;
     }
 
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct sResetOneDevice
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_IP_ADDRESS_LEN)]
         public string IPAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string LocalDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string RemoteDeviceMACAddress;
     }
 
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct sSetClearPathMode
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_IP_ADDRESS_LEN)]
         public string IPAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string LocalDeviceMACAddress;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CG2x10LIB_MAC_ADDRESS_LEN)]
         public string RemoteDeviceMACAddress;
         public uint DefaultClearPathMode;
         /// <summary>

@@ -277,7 +277,6 @@ namespace CG2x10UA
             while ((Scan = FW_File.ReadLine()) != null)
             {
                 int LocationofFWVersion;
-                string TextofFWVersion;
                 // On each line CG2110_ is tried before CG2210_.
                 if ((LocationofFWVersion = Scan.IndexOf("CG2110_")) > 0 )
                 {

@@ -1696,14 +1696,14 @@ namespace CG2x10UA
 			{
 				if (m_txtModem[i] == t)
 				{
-					if (!e.Control && (e.KeyValue == 27))  // escape
+					if (!e.Control && (e.KeyCode == Keys.Escape))
 					{
 						m_txtModem[i].Text = m_ChangeNameModemLastName;
 						m_ChangeNameModem = false;
 						RefreshTextModem();
 						return;
 					}
-					else if (!e.Control && (e.KeyValue == 13))  // enter
+					else if (!e.Control && (e.KeyCode == Keys.Enter))
 					{
 						String DestinationMAC = "";
 

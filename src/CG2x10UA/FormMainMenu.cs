@@ -943,7 +943,7 @@ namespace CG2x10UA
                 // entry so they can be shown as disconnected for a while.
                 foreach (KeyValuePair<string, NetworkTopology.sDeviceInfo> pair in Global.m_NetworkTopology.Devices)
                 {
-                        NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
+                    NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
                     DeviceInfo.Connectivity = false;
                 }
                 foreach (CG2x10LIB.sTopologyInfo TopologyInfo in TopologyArray)
@@ -1400,7 +1400,7 @@ namespace CG2x10UA
                         // For each connected modem update its parameters
                         foreach (KeyValuePair<string, NetworkTopology.sDeviceInfo> pair in Global.m_NetworkTopology.Devices)
                         {
-                                        NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
+                            NetworkTopology.sDeviceInfo DeviceInfo = pair.Value;
 
                             // Devices with a display index of 8 or higher have no graphic slot.
                             // They are left out here and appear only in the grid, and the warning
